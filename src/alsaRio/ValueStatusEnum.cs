@@ -1,0 +1,10 @@
+namespace alsaRio
+{
+    public enum ValueStatusEnum
+    {
+        Normal = 0,
+        Error = 1,
+        Warning = 2,
+        Info = 3
+    }
+}
