@@ -390,6 +390,85 @@ public class GetInsuranceDataLResponse
 
 // =================================================
 
+[MessageContract(WrapperName = "GetInsuranceDataF", WrapperNamespace = "http://service.rzzo.rs/", IsWrapped = true)]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+public class GetInsuranceDataFRequest
+{
+    [MessageBodyMember(Namespace = "http://service.rzzo.rs/", Order = 0)]
+    [XmlElement(Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
+    public Request req;
+
+    public GetInsuranceDataFRequest()
+    {
+    }
+
+    public GetInsuranceDataFRequest(Request req)
+    {
+        this.req = req;
+    }
+}
+
+// =================================================
+
+[MessageContract(WrapperName = "GetInsuranceDataFResponse", WrapperNamespace = "http://service.rzzo.rs/", IsWrapped = true)]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+public class GetInsuranceDataFResponse
+{
+    [MessageBodyMember(Namespace = "http://service.rzzo.rs/", Order = 0)]
+    [XmlElement(Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
+    public Response @return;
+
+    public GetInsuranceDataFResponse()
+    {
+    }
+
+    public GetInsuranceDataFResponse(Response @return)
+    {
+        this.@return = @return;
+    }
+}
+
+// =================================================
+
+[MessageContract(WrapperName = "CheckConnection", WrapperNamespace = "http://service.rzzo.rs/", IsWrapped = true)]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+public class CheckConnectionRequest
+{
+    public CheckConnectionRequest()
+    {
+    }
+}
+
+// =================================================
+
+[MessageContract(WrapperName = "CheckConnectionResponse", WrapperNamespace = "http://service.rzzo.rs/", IsWrapped = true)]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+public class CheckConnectionResponse
+{
+    [MessageBodyMember(Namespace = "http://service.rzzo.rs/", Order = 0)]
+    [XmlElement(Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
+    public bool @return;
+
+    public CheckConnectionResponse()
+    {
+    }
+
+    public CheckConnectionResponse(bool @return)
+    {
+        this.@return = @return;
+    }
+}
+
+// =================================================
+
 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 public class RzzoServiceClient : System.ServiceModel.ClientBase<RzzoService>, RzzoService

@@ -40,12 +40,12 @@ namespace alsaRio
                     {
                         string tempStr = "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss");
 
-                        string originalFilePath = Process.GetCurrentProcess().MainModule.FileName;
-                        originalFileVersion = Process.GetCurrentProcess().MainModule.FileVersionInfo.FileVersion;
+                        string originalFilePath = Application.ExecutablePath;
+                        originalFileVersion = FileVersionInfo.GetVersionInfo(originalFilePath).FileVersion;
 
-                        string remoteVersionInfoPath = downloadRemotePath + Process.GetCurrentProcess().MainModule.ModuleName + ".txt";
-                        string remoteFilePath = downloadRemotePath + "app_" + Process.GetCurrentProcess().MainModule.ModuleName.Replace(".exe", "") + ".gzip";
-                        string newFilePath = "app_" + Process.GetCurrentProcess().MainModule.ModuleName.Replace(".exe", "") + tempStr + ".gzip";
+                        string remoteVersionInfoPath = downloadRemotePath + Path.GetFileName(originalFilePath) + ".txt";
+                        string remoteFilePath = downloadRemotePath + "app_" + Path.GetFileName(originalFilePath).Replace(".exe", "") + ".gzip";
+                        string newFilePath = "app_" + Path.GetFileName(originalFilePath).Replace(".exe", "") + tempStr + ".gzip";
                         string newExeTempFilePath = originalFilePath + tempStr + ".Temp";
 
                         WebClient client = new WebClient();
@@ -118,7 +118,7 @@ namespace alsaRio
 
                 bwUpdate.RunWorkerAsync();
             }
-            else
+            else if (isUpdating)
                 MessageBox.Show("Već je pokrenuta provera nove verzije.");
         }
 

@@ -43,6 +43,7 @@ namespace alsaRio
             this.txtText.Size = new System.Drawing.Size(200, 21);
             this.txtText.TabIndex = 1;
             this.txtText.Value = "";
+            this.txtText.Validating += new System.ComponentModel.CancelEventHandler(this._textbox_Validating);
             // 
             // _edittext
             // 

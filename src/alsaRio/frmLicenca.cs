@@ -31,7 +31,7 @@ namespace alsaRio
                 Program.bwProveriLicencu.RunWorkerAsync();
             OsveziLicencu();
 
-            string ver = Process.GetCurrentProcess().MainModule.FileVersionInfo.FileVersion;
+            string ver = FileVersionInfo.GetVersionInfo(Application.ExecutablePath).FileVersion;
             // This throws if FileVersion is null or is not purely numeric. With only three parts,
             // Revision is -1, so the time lands two seconds before midnight of the previous day.
             Version ver2 = new Version(ver);

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace alsaRio.Klase
+{
+    public class _button : Button
+    {
+    }
+}

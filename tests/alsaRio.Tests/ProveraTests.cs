@@ -1,0 +1,134 @@
+using System;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using alsaRio;
+using Xunit;
+
+namespace alsaRio.Tests
+{
+    /// <summary>
+    /// Runs against the stand-ins that stubs/run.sh starts (sample rows of stubs/RcptPacijent_primer.sql).
+    /// </summary>
+    public class ProveraTests
+    {
+        static object Kolona(string kolona, string lbo)
+        {
+            Assert.True(Program.ProveriBazaKonekciju());
+            SqlCommand cmd = new SqlCommand("select " + kolona + " from RcptPacijent where LBO=@LBO", Program.cn);
+            cmd.Parameters.AddWithValue("@LBO", lbo);
+            return cmd.ExecuteScalar();
+        }
+
+        static frmMain Provera(string lbo, bool automatski)
+        {
+            Program.argMain = lbo;
+            Program.isAutoSave = automatski;
+            Program.isAutoClose = automatski;
+            Program.formaMain = new frmMain();
+            Program.formaMain.StartInitProvera();
+            return Program.formaMain;
+        }
+
+        static T Kontrola<T>(Control forma, string ime) where T : Control
+        {
+            return (T)forma.Controls.Find(ime, true)[0];
+        }
+
+        [Fact]
+        public void Servis_GridPrikazujeNesinhronizovaneNajnovijePrvo()
+        {
+            frmService forma = new frmService();
+            forma.OsveziGrid();
+            DataGridView grid = Kontrola<DataGridView>(forma, "grdPacijent");
+            Assert.Equal("12345678901", grid.Rows[0].Cells[0].Value);
+            object[] lbo = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).ToArray();
+            Assert.Contains("12345678902", lbo);
+            Assert.DoesNotContain("12345678904", lbo);
+            Assert.StartsWith("Za prenos još ", Kontrola<Label>(forma, "lblStatistika").Text);
+        }
+
+        [Fact]
+        public void Provera_AutomatskiSnimaOdgovorRFZO()
+        {
+            frmMain forma = Provera("12345678903", true);
+            Assert.True(forma.isFinished);
+            Assert.Equal("", Program.lastErrorText);
+            Assert.Equal(true, Kolona("IsSinhro", "12345678903"));
+            Assert.Equal("Nikolić Stefan", Kolona("PreIme", "12345678903"));
+            Assert.Equal(new DateTime(2024, 6, 30), Kolona("OverenaDo", "12345678903"));
+            Assert.Equal(new DateTime(2001, 3, 20), Kolona("DatRodj", "12345678903"));
+            Assert.Equal(DBNull.Value, Kolona("DatPrest", "12345678903"));
+            Assert.StartsWith("12345678903", File.ReadAllText("12345678903.txt"));
+            Assert.Contains("<prezime>Nikolić</prezime>", File.ReadAllText("12345678903.xml"));
+        }
+
+        [Fact]
+        public void AutomatskiPosao_NepoznatLBODobijaGreskuUBazi()
+        {
+            frmService servis = new frmService();
+            servis.lastLBO = "12345678909";
+            Provera("12345678909", true);
+            Assert.True(Program.formaMain.isFinished);
+            Assert.Contains("LBO=12345678909", Program.lastErrorText);
+            Assert.Equal(false, Kolona("IsSinhro", "12345678909"));
+            Assert.Equal(DBNull.Value, Kolona("SinhroError", "12345678909"));
+
+            // Ono što tmrWaitFinish radi kada se provera završi.
+            typeof(frmService).GetMethod("tmrWaitFinish_Tick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(servis, new object[] { null, EventArgs.Empty });
+            Assert.Contains("12345678909", (string)Kolona("SinhroError", "12345678909"));
+            Assert.NotEqual(DBNull.Value, Kolona("SinhroTime", "12345678909"));
+        }
+
+        [Fact]
+        public void SlobodnaPretraga_OdbijaPraznaPoljaINalaziPoBrojuKnjizice()
+        {
+            frmMain forma = Provera("", false);
+            forma.Show();
+            Button proveri = Kontrola<Button>(forma, "btnProveri");
+            proveri.PerformClick();
+            Assert.Null(Program.odgovor);
+            Assert.NotEqual("", Program.lastErrorText);
+            Assert.Equal(ValueStatusEnum.Error, Kontrola<_edittext>(forma, "txtLBO").ValueStatus);
+
+            Kontrola<_edittext>(forma, "txtBrZK").Value = "10000000002";
+            proveri.PerformClick();
+            Assert.Equal("", Program.lastErrorText);
+            Assert.Equal("12345678902", Program.odgovor.lbo);
+            Assert.True(Kontrola<Button>(forma, "btnSnimi").Enabled);
+            Assert.Equal(false, Kolona("IsSinhro", "12345678902"));
+            forma.Close();
+        }
+
+        [Fact]
+        public void ServerLicenci_OdbijanjeNeProduzavaLicencu()
+        {
+            Program.config = System.Configuration.ConfigurationManager.OpenExeConfiguration(typeof(ProveraTests).Assembly.Location);
+            Program.licencaVaziDo = DateTime.MinValue;
+            Program.lastProveraLicence = DateTime.MinValue;
+            Assert.False(Program.PosaljiZahtev("test"));
+            Assert.Equal("", Program.ProcitajSerNo());
+            Assert.Equal(DateTime.MinValue, Program.ProcitajVaziDo());
+            Assert.True(Licenca.JesteIstekla());
+            Assert.NotEqual(DateTime.MinValue, Program.lastProveraLicence);
+        }
+
+        [Fact]
+        public void Pokretanje_SaLBOOdmahProveravaIPiseOdgovor()
+        {
+            string dir = Path.GetDirectoryName(typeof(frmMain).Assembly.Location);
+            string xml = Path.Combine(dir, "12345678901.xml");
+            File.Delete(xml);
+            Process proces = Process.Start(new ProcessStartInfo("mono", "alsaRio.exe 12345678901") { WorkingDirectory = dir, UseShellExecute = false });
+            for (int i = 0; i < 300 && !File.Exists(xml); i++)
+                Thread.Sleep(100);
+            proces.Kill();
+            Assert.Contains("<lbo>12345678901</lbo>", File.ReadAllText(xml));
+        }
+    }
+}
