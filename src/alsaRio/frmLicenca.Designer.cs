@@ -205,7 +205,7 @@ namespace alsaRio
             this.lblVerzija.Font = new System.Drawing.Font("Tahoma", 8F);
             this.lblVerzija.Location = new System.Drawing.Point(9, 271);
             this.lblVerzija.Name = "lblVerzija";
-            this.lblVerzija.Size = new System.Drawing.Size(154, 13);
+            this.lblVerzija.Size = new System.Drawing.Size(320, 13);
             this.lblVerzija.TabIndex = 83;
             this.lblVerzija.Text = "Verzija";
             this.lblVerzija.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;

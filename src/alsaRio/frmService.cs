@@ -92,9 +92,9 @@ namespace alsaRio
             // 
             this.lblLicenca.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.lblLicenca.Font = new System.Drawing.Font("Tahoma", 8F);
-            this.lblLicenca.Location = new System.Drawing.Point(563, 2);
+            this.lblLicenca.Location = new System.Drawing.Point(513, 2);
             this.lblLicenca.Name = "lblLicenca";
-            this.lblLicenca.Size = new System.Drawing.Size(154, 13);
+            this.lblLicenca.Size = new System.Drawing.Size(204, 13);
             this.lblLicenca.TabIndex = 0x52;
             this.lblLicenca.Text = "Važi do";
             this.lblLicenca.TextAlign = System.Drawing.ContentAlignment.TopRight;
