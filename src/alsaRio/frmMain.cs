@@ -3,6 +3,7 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.IO;
 using System.ServiceModel;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace alsaRio
@@ -80,8 +81,12 @@ namespace alsaRio
             }
 
             RzzoServiceClient client = new RzzoServiceClient("RzzoService");
+            // Mono nastavlja HTTP poziv preko SynchronizationContext-a niti forme, koja čeka odgovor:
+            // bez konteksta poziv se ne zaglavi.
+            SynchronizationContext kontekst = SynchronizationContext.Current;
             try
             {
+                SynchronizationContext.SetSynchronizationContext(null);
                 if (!client.CheckConnection())
                     return Greska("Nema konekcije", "Nema konekcije sa RFZO servisom, " + request.ToString());
                 Program.odgovor = client.GetInsuranceDataF(request);
@@ -96,6 +101,10 @@ namespace alsaRio
             {
                 client.Abort();
                 return Greska("Greška RFZO servisa", "Greška RFZO servisa za " + request.ToString() + ": " + ex.Message);
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(kontekst);
             }
 
             Response odgovor = Program.odgovor;

@@ -106,6 +106,43 @@ namespace alsaRio.Tests
         }
 
         [Fact]
+        public void Provera_SestUzastopnihNaNitiFormeSeNeZaglavljuje()
+        {
+            // Under Mono the RFZO call goes on through the waiting thread's SynchronizationContext.
+            Exception greska = null;
+            Thread nit = new Thread(() =>
+            {
+                try
+                {
+                    frmMain forma = Provera("", false);
+                    forma.Show();
+                    SynchronizationContext kontekst = SynchronizationContext.Current;
+                    Assert.IsType<WindowsFormsSynchronizationContext>(kontekst);
+                    foreach (string[] provera in new[] { new[] { "12345678901", "", "12345678901" }, new[] { "12345678909", "", null },
+                        new[] { "", "10000000003", "12345678903" }, new[] { "12345678902", "", "12345678902" },
+                        new[] { "", "10000000009", null }, new[] { "12345678901", "", "12345678901" } })
+                    {
+                        Kontrola<_edittext>(forma, "txtLBO").Value = provera[0];
+                        Kontrola<_edittext>(forma, "txtBrZK").Value = provera[1];
+                        Kontrola<Button>(forma, "btnProveri").PerformClick();
+                        Assert.Equal(provera[2], Program.odgovor != null && Program.odgovor.isOK() ? Program.odgovor.lbo : null);
+                        Assert.Same(kontekst, SynchronizationContext.Current);
+                    }
+                    forma.Close();
+                }
+                catch (Exception ex)
+                {
+                    greska = ex;
+                }
+            });
+            nit.SetApartmentState(ApartmentState.STA);
+            nit.IsBackground = true;
+            nit.Start();
+            Assert.True(nit.Join(30000), "Provera se zaglavila.");
+            Assert.Null(greska);
+        }
+
+        [Fact]
         public void ServerLicenci_OdbijanjeNeProduzavaLicencu()
         {
             Program.config = System.Configuration.ConfigurationManager.OpenExeConfiguration(typeof(ProveraTests).Assembly.Location);
