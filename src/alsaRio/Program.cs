@@ -77,7 +77,6 @@ namespace alsaRio
             isAutoUpdate = Podesavanje("AutoUpdate").Equals("true");
             if (Podesavanje("UpdatePath").Length > 0)
                 UpdateApp.downloadRemotePath = Podesavanje("UpdatePath");
-            licencaVaziDo = ProcitajDatum(Podesavanje("LicencaVaziDo"));
             bwProveriLicencu.DoWork += (s, e) => ProcitajVaziDo();
 
             Application.EnableVisualStyles();

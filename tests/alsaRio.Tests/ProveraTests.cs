@@ -156,6 +156,26 @@ namespace alsaRio.Tests
         }
 
         [Fact]
+        public void ServisStart_PodesavanjeLicencaVaziDoNeZaobilaziLicencu()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            string tmp = Path.Combine(Path.GetTempPath(), "alsaRio-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(tmp);
+            foreach (string datoteka in Directory.GetFiles(dir, "System.*.dll").Concat(new[] { Path.Combine(dir, "alsaRio.exe") }))
+                File.Copy(datoteka, Path.Combine(tmp, Path.GetFileName(datoteka)));
+            File.WriteAllText(Path.Combine(tmp, "alsaRio.exe.config"), File.ReadAllText(Path.Combine(dir, "alsaRio.exe.config"))
+                .Replace("<add key=\"LicencaVaziDo\" value=\"\" />", "<add key=\"LicencaVaziDo\" value=\"2030-06-30 00:00:00\" />"));
+            Process proces = Process.Start(new ProcessStartInfo("mono", "alsaRio.exe service start") { WorkingDirectory = tmp, UseShellExecute = false });
+            Thread.Sleep(6000);
+            Assert.False(proces.HasExited);
+            proces.Kill();
+            // With a valid licence the job would have checked the first patient and written its answer.
+            Assert.Empty(Directory.GetFiles(tmp, "*.xml"));
+            Assert.Equal(false, Kolona("IsSinhro", "12345678901"));
+            Directory.Delete(tmp, true);
+        }
+
+        [Fact]
         public void Pokretanje_SaLBOOdmahProveravaIPiseOdgovor()
         {
             string dir = Path.GetDirectoryName(typeof(frmMain).Assembly.Location);
