@@ -47,7 +47,7 @@ public class Response
 
     public bool isOverena()
     {
-        return (isOK() && (trajno.Equals("1") ||
+        return (isOK() && ("1".Equals(trajno) ||
             (overena_do != null && overena_do.Length > 0 && overena_do.CompareTo(DateTime.Today.ToString("yyyy-MM-dd")) >= 0)));
     }
 
@@ -59,7 +59,7 @@ public class Response
 
     public bool isTrajna()
     {
-        return (isOK() && trajno.Equals("1"));
+        return (isOK() && "1".Equals(trajno));
     }
 
     public DateTime OverenaDo()

@@ -45,7 +45,7 @@ namespace alsaRio
         static void Main(string[] args)
         {
             originalArgs = args;
-            string argumenti = string.Join(" ", args);
+            string argumenti = args.Length == 0 ? "" : "\"" + string.Join("\" \"", args) + "\"";
 
             #region Završetak instalacije nove verzije
             string exeFileName = Application.ExecutablePath;

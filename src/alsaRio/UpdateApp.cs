@@ -12,7 +12,7 @@ namespace alsaRio
     {
         public static bool hasUpdated = false;
         public static bool isUpdating = false;
-        public static string downloadRemotePath = "http://www.updates.example/download/";
+        public static string downloadRemotePath = "https://www.updates.example/download/";
 
         public static string originalFileVersion = "";
         public static string remoteFileVersion = "";
@@ -47,6 +47,10 @@ namespace alsaRio
                         string remoteFilePath = downloadRemotePath + "app_" + Path.GetFileName(originalFilePath).Replace(".exe", "") + ".gzip";
                         string newFilePath = "app_" + Path.GetFileName(originalFilePath).Replace(".exe", "") + tempStr + ".gzip";
                         string newExeTempFilePath = originalFilePath + tempStr + ".Temp";
+
+                        // Only over HTTPS, so the server is verified and the downloaded program arrives unchanged.
+                        if (!remoteFilePath.StartsWith("https://", StringComparison.OrdinalIgnoreCase))
+                            throw new Exception("Adresa za nove verzije (UpdatePath) mora početi sa https://.");
 
                         WebClient client = new WebClient();
 
@@ -105,7 +109,7 @@ namespace alsaRio
                         {
                             var args = "";
                             for (var param = 0; param < Program.originalArgs.Length; param++)
-                                args = args + Program.originalArgs[param] + " ";
+                                args = args + "\"" + Program.originalArgs[param] + "\" ";
 
                             Process.Start(newExeFileName, args);
                             System.Windows.Forms.Application.Exit();
@@ -135,13 +139,10 @@ namespace alsaRio
 
         public static void ExtractFileFromZip(string zip, string file)
         {
-            FileStream gzipFileAsStream = File.OpenRead(zip);
-            FileStream decompressedFileAsStream = File.Create(file);
-            GZipStream decompressionStream = new GZipStream(gzipFileAsStream, CompressionMode.Decompress);
-            decompressionStream.CopyTo(decompressedFileAsStream);
-            decompressionStream.Close();
-            gzipFileAsStream.Close();
-            decompressedFileAsStream.Close();
+            using (FileStream gzipFileAsStream = File.OpenRead(zip))
+            using (FileStream decompressedFileAsStream = File.Create(file))
+            using (GZipStream decompressionStream = new GZipStream(gzipFileAsStream, CompressionMode.Decompress))
+                decompressionStream.CopyTo(decompressedFileAsStream);
         }
     }
 }

@@ -30,7 +30,7 @@ namespace alsaRio
             this.lblText.Name = "lblText";
             this.lblText.Size = new System.Drawing.Size(100, 15);
             this.lblText.TabIndex = 0;
-            this.lblText.Text = "Text:";
+            this.lblText.Text = "Polje:";
             this.lblText.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblText.Click += new System.EventHandler(this.lblText_Click);
             // 

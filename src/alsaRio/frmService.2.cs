@@ -124,7 +124,7 @@ namespace alsaRio
             String cZaPromeniti = cmd2.ExecuteScalar().ToString();
             SqlCommand cmd3 = new SqlCommand("select top 1 SinhroTime from RcptPacijent order by SinhroTime desc",
                                              Program.cn);
-            String cLastSinhroTime = cmd3.ExecuteScalar().ToString();
+            String cLastSinhroTime = Convert.ToString(cmd3.ExecuteScalar());
             // Stays MinValue when no row has a SinhroTime, so lastStartJob stays MinValue and the
             // first tick starts work at once.
             DateTime dLastSinhroTime = DateTime.MinValue;
@@ -341,7 +341,9 @@ namespace alsaRio
                   if (cmdErrorUpdate.ExecuteNonQuery() > 0)
                   {
                      btnSlobodnaPretraga.Enabled = true;
-                     tmrJob.Start();
+                     // Not restarted when the user pressed "Zaustavi posao" while the check ran.
+                     if (btnStopJob.Enabled)
+                        tmrJob.Start();
                      lblJobStatus.Text = "Čekam sledeći posao " + DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss");
                   }
                   else
@@ -359,7 +361,8 @@ namespace alsaRio
             else
             {
                btnSlobodnaPretraga.Enabled = true;
-               tmrJob.Start();
+               if (btnStopJob.Enabled)
+                  tmrJob.Start();
                lblJobStatus.Text = "Čekam sledeći posao " + DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss");
              }
           }

@@ -85,6 +85,11 @@ namespace alsaRio.Tests
             Assert.False(ponistena.isVazeca());
             Assert.False(new Response { broj_zk = "1", trajno = "1", datum_ponistavanja = danas }.isPonistena());
 
+            // An answer without trajno is judged by overena_do alone.
+            Response bezTrajno = new Response { broj_zk = "1", overena_do = danas };
+            Assert.True(bezTrajno.isVazeca());
+            Assert.False(bezTrajno.isTrajna());
+
             Assert.False(new Response().isVazeca());
             Assert.Equal(DateTime.MinValue, new Response { jmbg = "3102980" }.JMBGToDatRodj());
         }

@@ -3,6 +3,8 @@ using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -78,11 +80,16 @@ namespace alsaRio.Tests
             Assert.Equal(false, Kolona("IsSinhro", "12345678909"));
             Assert.Equal(DBNull.Value, Kolona("SinhroError", "12345678909"));
 
+            // "Pokreni posao", then "Zaustavi posao" while the check runs: the job stays stopped.
+            servis.StartJob();
+            servis.StopJob();
             // Ono što tmrWaitFinish radi kada se provera završi.
             typeof(frmService).GetMethod("tmrWaitFinish_Tick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(servis, new object[] { null, EventArgs.Empty });
             Assert.Contains("12345678909", (string)Kolona("SinhroError", "12345678909"));
             Assert.NotEqual(DBNull.Value, Kolona("SinhroTime", "12345678909"));
+            Assert.False(((System.Windows.Forms.Timer)typeof(frmService).GetField("tmrJob", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(servis)).Enabled);
+            Assert.True(Kontrola<Button>(servis, "btnStartJob").Enabled);
         }
 
         [Fact]
@@ -155,23 +162,53 @@ namespace alsaRio.Tests
             Assert.NotEqual(DateTime.MinValue, Program.lastProveraLicence);
         }
 
-        [Fact]
-        public void ServisStart_PodesavanjeLicencaVaziDoNeZaobilaziLicencu()
+        /// <summary>
+        /// The program started from a copy of itself in a new folder; zamene are pairs of config text and its replacement.
+        /// </summary>
+        static Process PokreniKopiju(string argumenti, out string tmp, params string[] zamene)
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
-            string tmp = Path.Combine(Path.GetTempPath(), "alsaRio-" + Guid.NewGuid().ToString("N"));
+            tmp = Path.Combine(Path.GetTempPath(), "alsaRio-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(tmp);
             foreach (string datoteka in Directory.GetFiles(dir, "System.*.dll").Concat(new[] { Path.Combine(dir, "alsaRio.exe") }))
                 File.Copy(datoteka, Path.Combine(tmp, Path.GetFileName(datoteka)));
-            File.WriteAllText(Path.Combine(tmp, "alsaRio.exe.config"), File.ReadAllText(Path.Combine(dir, "alsaRio.exe.config"))
-                .Replace("<add key=\"LicencaVaziDo\" value=\"\" />", "<add key=\"LicencaVaziDo\" value=\"2030-06-30 00:00:00\" />"));
-            Process proces = Process.Start(new ProcessStartInfo("mono", "alsaRio.exe service start") { WorkingDirectory = tmp, UseShellExecute = false });
+            string config = File.ReadAllText(Path.Combine(dir, "alsaRio.exe.config"));
+            for (int i = 0; i < zamene.Length; i += 2)
+                config = config.Replace(zamene[i], zamene[i + 1]);
+            File.WriteAllText(Path.Combine(tmp, "alsaRio.exe.config"), config);
+            return Process.Start(new ProcessStartInfo("mono", "alsaRio.exe " + argumenti) { WorkingDirectory = tmp, UseShellExecute = false });
+        }
+
+        [Fact]
+        public void ServisStart_PodesavanjeLicencaVaziDoNeZaobilaziLicencu()
+        {
+            string tmp;
+            Process proces = PokreniKopiju("service start", out tmp,
+                "<add key=\"LicencaVaziDo\" value=\"\" />", "<add key=\"LicencaVaziDo\" value=\"2030-06-30 00:00:00\" />");
             Thread.Sleep(6000);
             Assert.False(proces.HasExited);
             proces.Kill();
             // With a valid licence the job would have checked the first patient and written its answer.
             Assert.Empty(Directory.GetFiles(tmp, "*.xml"));
             Assert.Equal(false, Kolona("IsSinhro", "12345678901"));
+            Directory.Delete(tmp, true);
+        }
+
+        [Fact]
+        public void NovaVerzija_PrekoHttpSeNePreuzima()
+        {
+            TcpListener server = new TcpListener(IPAddress.Loopback, 0);
+            server.Start();
+            string adresa = "http://localhost:" + ((IPEndPoint)server.LocalEndpoint).Port + "/download/";
+            string tmp;
+            Process proces = PokreniKopiju("service", out tmp, "<add key=\"AutoUpdate\" value=\"false\" />", "<add key=\"AutoUpdate\" value=\"true\" />",
+                "https://localhost:8083/download/", adresa);
+            // tmrCheckVersion looks for a new version 5 s after the service window opens.
+            Thread.Sleep(10000);
+            Assert.False(proces.HasExited);
+            proces.Kill();
+            Assert.False(server.Pending(), "Nova verzija je tražena preko http.");
+            server.Stop();
             Directory.Delete(tmp, true);
         }
 
