@@ -1,341 +1,471 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using System.Data.SqlClient;
+
 namespace alsaRio
 {
-   partial class frmService
+   public partial class frmService : Form
    {
-        /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
+      /// <summary>
+      /// tmrWaitFinish_Tick stores the error against this LBO, so it is set before each check
+      /// starts.
+      /// </summary>
+      public string lastLBO;
+      /// <summary>
+      /// MinValue until OsveziGrid seeds it; the 3-minute pacing in tmrJob_Tick measures from this
+      /// value.
+      /// </summary>
+      public DateTime lastStartJob;
 
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-        protected override void Dispose(bool disposing)
-        {
-            // components owns the three timers, so disposing it stops tmrJob, tmrWaitFinish and
-            // tmrCheckVersion before the form goes away.
-            if (disposing && (components != null))
+      public frmService()
+      {
+         InitializeComponent();
+      }
+
+      private void frmService_Load(object sender, EventArgs e)
+      {
+         // The result is ignored; OsveziGrid checks the connection again before reading rows.
+         Program.ProveriBazaKonekciju();
+         OsveziGrid();
+         OsveziLicencu();
+      }
+
+      /// <summary>
+      /// Na formi prikazuje info o važenju licence.
+      /// </summary>
+      public void OsveziLicencu()
+      {
+         // A call from another thread is skipped, not marshalled.
+         if (!lblLicenca.InvokeRequired)
+            Licenca.OsveziLabelu(lblLicenca, false);
+      }
+
+      private void btnIzlaz_Click(object sender, EventArgs e)
+      {
+         Close();
+      }
+
+      #region Manual call immediately
+      private void btnPokreni_Click(object sender, EventArgs e)
+      {
+         // Manual run: frmMain neither saves nor closes on its own.
+         Program.isAutoSave = false;
+         Program.isAutoClose = false;
+
+         DataGridViewRow dataRow = grdPacijent.CurrentRow;
+         if (dataRow == null)
+            return;
+         lastLBO = dataRow.Cells[0].Value.ToString();
+         Program.argMain = lastLBO;
+         Program.formaMain = new frmMain();
+         Program.formaMain.Show();
+         Program.formaMain.StartInitProvera();
+      }
+      #endregion
+
+      private void btnRefresh_Click(object sender, EventArgs e)
+      {
+         Program.ProveriBazaKonekciju();
+         OsveziGrid();
+      }
+
+      public void OsveziGrid()
+      {
+         // Cleared before the connection check, so without a connection the grid stays empty and
+         // tmrJob_Tick finds no work.
+         grdPacijent.Rows.Clear();
+
+         if (Program.ProveriBazaKonekciju())
+         {
+            // Up to 10 unsynchronized patients not attempted in the last 60 minutes, newest change
+            // first; the job takes the current row, normally the first after a refill.
+            SqlCommand cmd = new SqlCommand("select top 10 * from RcptPacijent where IsSinhro=0 and (SinhroTime is Null Or DateAdd(mi,60,SinhroTime)<getdate()) order by coalesce(Modified,Created) desc",
+                                          Program.cn);
+            SqlDataReader drs = cmd.ExecuteReader();
+
+            if (drs.HasRows)
             {
-                components.Dispose();
+               while (drs.Read())
+               {
+                  String[] row = new String[5];
+                  row[0] = drs["LBO"].ToString();
+                  row[1] = drs["BrZdrKnji"].ToString();
+                  row[2] = drs["PreIme"].ToString();
+                  if (drs["Modified"].ToString().Length == 0)
+                     row[3] = "";
+                  else
+                  {
+                     int ordinal = drs.GetOrdinal("Modified");
+                     // Same format DajDatum parses back in tmrJob_Tick; change both together.
+                     row[3] = drs.GetDateTime(ordinal).ToString("dd.MM.yyyy HH:mm:ss");
+                  }
+                  if (drs["Created"].ToString().Length == 0)
+                     row[4] = "";
+                  else
+                  {
+                     int ordinal = drs.GetOrdinal("Created");
+                     row[4] = drs.GetDateTime(ordinal).ToString("dd.MM.yyyy HH:mm:ss");
+                  }
+                  grdPacijent.Rows.Add(row);
+               }
             }
+            drs.Close();
+         }
 
-            base.Dispose(disposing);
-        }
+         try
+         {
+            SqlCommand cmd1 = new SqlCommand("select count(*) from RcptPacijent",
+                                             Program.cn);
+            String cSveZaPromeniti = cmd1.ExecuteScalar().ToString();
+            SqlCommand cmd2 = new SqlCommand("select count(*) from RcptPacijent where IsSinhro=0",
+                                             Program.cn);
+            String cZaPromeniti = cmd2.ExecuteScalar().ToString();
+            SqlCommand cmd3 = new SqlCommand("select top 1 SinhroTime from RcptPacijent order by SinhroTime desc",
+                                             Program.cn);
+            String cLastSinhroTime = Convert.ToString(cmd3.ExecuteScalar());
+            // Stays MinValue when no row has a SinhroTime, so lastStartJob stays MinValue and the
+            // first tick starts work at once.
+            DateTime dLastSinhroTime = DateTime.MinValue;
+            if (cLastSinhroTime.Length > 0)
+               dLastSinhroTime = (DateTime)cmd3.ExecuteScalar();
 
-        #region Windows Form Designer generated code
+            SqlCommand cmd4 = new SqlCommand("select count(*) from RcptPacijent where DateAdd(dd,1,SinhroTime)>getdate()",
+                                             Program.cn);
+            String cZaRuke = cmd4.ExecuteScalar().ToString();
+            // Counts by calendar day, while cmd4 counts a rolling 24 hours.
+            SqlCommand cmd5 = new SqlCommand("select count(*) from RcptPacijent where day(SinhroTime)=day(getdate()) and month(SinhroTime)=month(getdate()) and year(SinhroTime)=year(Getdate())",
+                                             Program.cn);
+            String cZaDan = cmd5.ExecuteScalar().ToString();
 
-        /// <summary>
-        /// Required method for Designer support - do not modify
-        /// the contents of this method with the code editor.
-        /// </summary>
-        private void InitializeComponent()
+            lblStatistika.Text = "Za prenos još " + cZaPromeniti + " od " + cSveZaPromeniti + ".";
+            lblStatistika.Text += " Zadnja sinhronizacija " + cLastSinhroTime + ".";
+            lblStatistika.Text += " 24h: " + cZaRuke + ", danas: " + cZaDan;
+
+            // Seeded only once, so after a restart no job begins within 3 minutes of the last
+            // recorded synchronization.
+            if (this.lastStartJob == DateTime.MinValue)
+            {
+               this.lastStartJob = dLastSinhroTime;
+            }
+         }
+         catch (Exception)
+         {
+            // On any failure only the label changes and lastStartJob is not seeded.
+            lblStatistika.Text = "Greška u komandi";
+         }
+      }
+
+      public void StartJob()
+      {
+         btnStartJob.Enabled = false;    // Samo ako nije pokrenut
+         btnStopJob.Enabled = true;
+         btnRefresh.Enabled = false;
+         btnPokreni.Enabled = false;
+
+         // Nothing here changes the interval later, so every restart also waits 900 ms.
+         tmrJob.Interval = 900;           // Za početak odmah
+         tmrJob.Start();
+      }
+
+      private void btnStartJob_Click(object sender, EventArgs e)
+      {
+         StartJob();
+      }
+
+      public void StopJob()
+      {
+         // tmrWaitFinish keeps running, so a check already started is still awaited.
+         tmrJob.Stop();
+         btnStartJob.Enabled = true;
+         btnStopJob.Enabled = false;
+         btnRefresh.Enabled = true;
+         btnPokreni.Enabled = true;
+      }
+
+      private void btnStopJob_Click(object sender, EventArgs e)
+      {
+         StopJob();
+      }
+
+      public DateTime DajDatum(string cDatum)
+      {
+         // Null or text not in exactly this format gives MinValue, which is older than any real
+         // date.
+         if (cDatum == null)
+            return DateTime.MinValue;
+
+         DateTime dDatum;
+         if (DateTime.TryParseExact(cDatum, "dd.MM.yyyy HH:mm:ss", null, System.Globalization.DateTimeStyles.None, out dDatum))
+            return dDatum;
+         return DateTime.MinValue;
+      }
+
+      private void tmrJob_Tick(object sender, EventArgs e)
+      {
+         #region Heder
+         bool bImaBazaPosla = false;
+
+         // Stopped for the whole tick and restarted only when no job begins; otherwise
+         // tmrWaitFinish_Tick restarts it once frmMain is done, so two checks do not overlap.
+         tmrJob.Stop();
+         if (Program.formaMain == null)
+         {
+            Program.argMain = "";
+            Program.isAutoSave = false;
+            Program.isAutoClose = false;
+            Program.odgovor = null;
+            Program.odgovor2 = null;
+            Program.formaMain = new frmMain();
+         }
+         #endregion
+         #region Osveži grid i osveži licencu, obradi licencu kod greške istekla
+         OsveziGrid();
+         OsveziLicencu();
+         if (Licenca.JesteIsteklaDialog())
+         {
+            StopJob();
+            // Ovo je zaštita jer inače prikazuje u toku dugo vremena NEMA KONEKCIJE A važi do ... dana
+            // možda isteklo jer nema konekcije
+            OsveziLicencu();
+         }
+         else
+         #endregion
+         {
+            DateTime dNow = DateTime.Now;
+            #region Da li ima podatke za posao
+            DateTime dModified, dCreated;
+            if (grdPacijent.Rows.Count > 0)
+            {
+               dModified = DajDatum(grdPacijent.CurrentRow.Cells["Modified"].Value.ToString());
+               dCreated = DajDatum(grdPacijent.CurrentRow.Cells["Created"].Value.ToString());
+               if (dModified < dCreated)
+                  dModified = dCreated;
+            }
+            else
+            {
+               dModified = DateTime.MinValue;
+               dCreated = DateTime.MinValue;
+            }
+            #endregion
+
+            // Example: last start 10:00:00, now 10:00:05, change at 09:30 yesterday or later gives
+            // a job at once; an older change, or an empty date cell (MinValue), waits until after
+            // 10:03:00.
+            if (grdPacijent.Rows.Count == 0)
+            {
+               bImaBazaPosla = false;
+            }
+            else
+            {
+               // dLastStart + 3 minuta u odnosu na sada <- znači 3 minuta je prošlo od poslednjeg posla, onda pokreni
+               if (lastStartJob.AddMinutes(3) < dNow)
+               {
+                  bImaBazaPosla = true;
+               }
+               // dLastStart + 3 sekunde<sada< dModif +1 dan -> znači od zadnjeg posla su prošle 3 sekunde i izmena je mlađa od 1 dana
+               else if (lastStartJob.AddSeconds(3) < dNow &&
+                        grdPacijent.Rows.Count > 0 &&
+                        dModified.AddDays(1) > dNow)
+               {
+                  // i nadjen je posao u tabeli
+                  bImaBazaPosla = true;
+               }
+               else
+               {
+                  bImaBazaPosla = false;
+               }
+            }
+            #region Posao se može izvršiti
+            if (bImaBazaPosla)
+            {
+               lastStartJob = dNow;  // Da ne ponavlja više ponovo dole
+               lblJobStatus.Text = "Posao pokrenut " + dNow.ToString("dd.MM.yyyy HH:mm:ss");
+               btnSlobodnaPretraga.Enabled = false;
+               tmrWaitFinish.Start();  // Za svaki slučaj pokreni waitingfinish
+
+               #region Identifikuj posao i startuj glavnu formu
+               DataGridViewRow dataRow = grdPacijent.CurrentRow;  // Poslednje ažurirana prijava
+               lastLBO = dataRow.Cells[0].Value.ToString();
+               Program.argMain = lastLBO;
+               // Automatic run: frmMain saves and closes itself and tmrWaitFinish_Tick waits for
+               // isFinished.
+               Program.isAutoSave = true;
+               Program.isAutoClose = true;
+               // Cleared so an error left from an earlier check is not written against this LBO.
+               Program.lastErrorTitle = "";
+               Program.lastErrorText = "";
+               Program.odgovor = null;
+               Program.odgovor2 = null;
+               Program.formaMain = new frmMain();
+               lblJobStatus.Text = "Provera osiguranika '" + lastLBO + "' " + DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss");
+               Program.formaMain.StartInitProvera();      // Ovde može da završi bez da izvrši posao, pa ostavlja bImaPosla=true
+               #endregion
+            }
+            else
+               tmrJob.Start();
+            #endregion
+            // Overwrites the status set above. Example: last start 10:00:00, now 10:01:15 shows
+            // 01:45; right after a start it shows 03:00.
+            lblJobStatus.Text = "Čekam sledeći posao još " + (lastStartJob.AddMinutes(3) - dNow).ToString("mm\\:ss");
+         }
+      }
+
+      private void tmrWaitFinish_Tick(object sender, EventArgs e)
+      {
+        // Until frmMain is gone or reports isFinished, only the status text changes.
+        if (Program.formaMain == null || Program.formaMain.isFinished)
         {
-            this.components = new System.ComponentModel.Container();
-            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
-            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
-            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmService));
-            this.lblStatistika = new System.Windows.Forms.Label();
-            this.tmrJob = new System.Windows.Forms.Timer(this.components);
-            this.tmrWaitFinish = new System.Windows.Forms.Timer(this.components);
-            this.lblJobStatus = new System.Windows.Forms.Label();
-            this.lblLicenca = new System.Windows.Forms.Label();
-            this.tmrCheckVersion = new System.Windows.Forms.Timer(this.components);
-            this.btnSlobodnaPretraga = new alsaRio.Klase._button();
-            this.btnStopJob = new alsaRio.Klase._button();
-            this.btnStartJob = new alsaRio.Klase._button();
-            this.btnRefresh = new alsaRio.Klase._button();
-            this.grdPacijent = new alsaRio.Klase.dyDataGridView();
-            this.LBO = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.BrZdrKnji = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.PreIme = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Modified = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Created = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.btnIzlaz = new alsaRio.Klase._button();
-            this.btnPokreni = new alsaRio.Klase._button();
-            this.btnVerzija = new alsaRio.Klase._button();
-            ((System.ComponentModel.ISupportInitialize)(this.grdPacijent)).BeginInit();
-            this.SuspendLayout();
-            // 
-            // lblStatistika
-            // 
-            this.lblStatistika.AutoSize = true;
-            this.lblStatistika.Font = new System.Drawing.Font("Tahoma", 8F);
-            this.lblStatistika.Location = new System.Drawing.Point(12, 12);
-            this.lblStatistika.Name = "lblStatistika";
-            this.lblStatistika.Size = new System.Drawing.Size(98, 13);
-            this.lblStatistika.TabIndex = 0x4;
-            this.lblStatistika.Text = "Nije još pokrenuto.";
-            // 
-            // tmrJob
-            // 
-            this.tmrJob.Tick += new System.EventHandler(this.tmrJob_Tick);
-            // 
-            // tmrWaitFinish
-            // 
-            this.tmrWaitFinish.Interval = 300;
-            this.tmrWaitFinish.Tick += new System.EventHandler(this.tmrWaitFinish_Tick);
-            // 
-            // lblJobStatus
-            // 
-            this.lblJobStatus.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.lblJobStatus.AutoSize = true;
-            this.lblJobStatus.Font = new System.Drawing.Font("Tahoma", 8F);
-            this.lblJobStatus.Location = new System.Drawing.Point(12, 301);
-            this.lblJobStatus.Name = "lblJobStatus";
-            this.lblJobStatus.Size = new System.Drawing.Size(98, 13);
-            this.lblJobStatus.TabIndex = 0x7;
-            this.lblJobStatus.Text = "Nije još pokrenuto.";
-            // 
-            // lblLicenca
-            // 
-            this.lblLicenca.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.lblLicenca.Font = new System.Drawing.Font("Tahoma", 8F);
-            this.lblLicenca.Location = new System.Drawing.Point(513, 2);
-            this.lblLicenca.Name = "lblLicenca";
-            this.lblLicenca.Size = new System.Drawing.Size(204, 13);
-            this.lblLicenca.TabIndex = 0x52;
-            this.lblLicenca.Text = "Važi do";
-            this.lblLicenca.TextAlign = System.Drawing.ContentAlignment.TopRight;
-            this.lblLicenca.Click += new System.EventHandler(this.lblLicenca_Click);
-            // 
-            // tmrCheckVersion
-            // 
-            this.tmrCheckVersion.Enabled = true;
-            this.tmrCheckVersion.Interval = 5000;
-            this.tmrCheckVersion.Tick += new System.EventHandler(this.tmrCheckVersion_Tick);
-            // 
-            // btnSlobodnaPretraga
-            // 
-            this.btnSlobodnaPretraga.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnSlobodnaPretraga.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnSlobodnaPretraga.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnSlobodnaPretraga.Location = new System.Drawing.Point(0x162, 320);
-            this.btnSlobodnaPretraga.Name = "btnSlobodnaPretraga";
-            this.btnSlobodnaPretraga.Size = new System.Drawing.Size(0x84, 30);
-            this.btnSlobodnaPretraga.TabIndex = 0x8;
-            this.btnSlobodnaPretraga.Text = "Slobodna pretraga";
-            this.btnSlobodnaPretraga.UseVisualStyleBackColor = true;
-            this.btnSlobodnaPretraga.Click += new System.EventHandler(this.btnSlobodnaPretraga_Click);
-            // 
-            // btnStopJob
-            // 
-            this.btnStopJob.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.btnStopJob.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnStopJob.Enabled = false;
-            this.btnStopJob.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnStopJob.Location = new System.Drawing.Point(0x6F, 320);
-            this.btnStopJob.Name = "btnStopJob";
-            this.btnStopJob.Size = new System.Drawing.Size(97, 30);
-            this.btnStopJob.TabIndex = 0x6;
-            this.btnStopJob.Text = "Zaustavi posao";
-            this.btnStopJob.UseVisualStyleBackColor = true;
-            this.btnStopJob.Click += new System.EventHandler(this.btnStopJob_Click);
-            // 
-            // btnStartJob
-            // 
-            this.btnStartJob.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.btnStartJob.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnStartJob.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnStartJob.Location = new System.Drawing.Point(12, 320);
-            this.btnStartJob.Name = "btnStartJob";
-            this.btnStartJob.Size = new System.Drawing.Size(93, 30);
-            this.btnStartJob.TabIndex = 0x5;
-            this.btnStartJob.Text = "Pokreni posao";
-            this.btnStartJob.UseVisualStyleBackColor = true;
-            this.btnStartJob.Click += new System.EventHandler(this.btnStartJob_Click);
-            // 
-            // btnRefresh
-            // 
-            this.btnRefresh.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnRefresh.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnRefresh.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnRefresh.Location = new System.Drawing.Point(0x1EC, 320);
-            this.btnRefresh.Name = "btnRefresh";
-            this.btnRefresh.Size = new System.Drawing.Size(0x41, 30);
-            this.btnRefresh.TabIndex = 0x3;
-            this.btnRefresh.Text = "Osveži";
-            this.btnRefresh.UseVisualStyleBackColor = true;
-            this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
-            // 
-            // grdPacijent
-            // 
-            this.grdPacijent.AllowUserToAddRows = false;
-            this.grdPacijent.AllowUserToDeleteRows = false;
-            this.grdPacijent.AllowUserToOrderColumns = true;
-            dataGridViewCellStyle1.BackColor = System.Drawing.Color.FromArgb(0xE9, 0xF2, 0xF5);
-            dataGridViewCellStyle1.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0x40);
-            dataGridViewCellStyle1.SelectionBackColor = System.Drawing.Color.FromArgb(0x7A, 150, 0xDF);
-            dataGridViewCellStyle1.SelectionForeColor = System.Drawing.Color.FromArgb(0, 0, 0x20);
-            this.grdPacijent.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
-            this.grdPacijent.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-            | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
-            this.grdPacijent.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
-            this.grdPacijent.BackgroundColor = System.Drawing.Color.FromArgb(0xEF, 0xEF, 0xE0);
-            dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
-            dataGridViewCellStyle2.BackColor = System.Drawing.Color.FromArgb(0xAD, 0xCD, 0xDA);
-            dataGridViewCellStyle2.Font = new System.Drawing.Font("Tahoma", 9F);
-            dataGridViewCellStyle2.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0xC0);
-            dataGridViewCellStyle2.SelectionBackColor = System.Drawing.Color.FromArgb(0xAD, 0xCD, 0xDA);
-            dataGridViewCellStyle2.SelectionForeColor = System.Drawing.Color.FromArgb(0, 0, 0x20);
-            dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.grdPacijent.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle2;
-            this.grdPacijent.ColumnHeadersHeight = 30;
-            this.grdPacijent.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.LBO,
-            this.BrZdrKnji,
-            this.PreIme,
-            this.Modified,
-            this.Created});
-            dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            dataGridViewCellStyle3.BackColor = System.Drawing.Color.FromArgb(0xEF, 0xEF, 0xE0);
-            dataGridViewCellStyle3.Font = new System.Drawing.Font("Tahoma", 9F);
-            dataGridViewCellStyle3.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0x20);
-            dataGridViewCellStyle3.SelectionBackColor = System.Drawing.Color.FromArgb(0x7A, 150, 0xDF);
-            dataGridViewCellStyle3.SelectionForeColor = System.Drawing.Color.FromArgb(0, 0, 0x20);
-            dataGridViewCellStyle3.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-            this.grdPacijent.DefaultCellStyle = dataGridViewCellStyle3;
-            this.grdPacijent.GridColor = System.Drawing.Color.FromArgb(0xAD, 0xCD, 0xDA);
-            this.grdPacijent.Location = new System.Drawing.Point(13, 28);
-            this.grdPacijent.Name = "grdPacijent";
-            this.grdPacijent.RowHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
-            this.grdPacijent.RowHeadersWidth = 30;
-            this.grdPacijent.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.grdPacijent.Size = new System.Drawing.Size(0x2C0, 0x10C);
-            this.grdPacijent.TabIndex = 0;
-            // 
-            // LBO
-            // 
-            this.LBO.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
-            this.LBO.HeaderText = "LBO";
-            this.LBO.Name = "LBO";
-            this.LBO.Width = 90;
-            // 
-            // BrZdrKnji
-            // 
-            this.BrZdrKnji.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
-            this.BrZdrKnji.HeaderText = "Broj knjižice";
-            this.BrZdrKnji.Name = "BrZdrKnji";
-            this.BrZdrKnji.Width = 90;
-            // 
-            // PreIme
-            // 
-            this.PreIme.HeaderText = "Prezime i ime";
-            this.PreIme.Name = "PreIme";
-            // 
-            // Modified
-            // 
-            this.Modified.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
-            this.Modified.HeaderText = "Menjano";
-            this.Modified.Name = "Modified";
-            this.Modified.Width = 135;
-            // 
-            // Created
-            // 
-            this.Created.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
-            this.Created.HeaderText = "Kreirano";
-            this.Created.Name = "Created";
-            this.Created.Width = 135;
-            // 
-            // btnIzlaz
-            // 
-            this.btnIzlaz.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnIzlaz.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnIzlaz.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnIzlaz.Location = new System.Drawing.Point(0x28B, 320);
-            this.btnIzlaz.Name = "btnIzlaz";
-            this.btnIzlaz.Size = new System.Drawing.Size(0x42, 30);
-            this.btnIzlaz.TabIndex = 0x2;
-            this.btnIzlaz.Text = "Izlaz";
-            this.btnIzlaz.UseVisualStyleBackColor = true;
-            this.btnIzlaz.Click += new System.EventHandler(this.btnIzlaz_Click);
-            // 
-            // btnPokreni
-            // 
-            this.btnPokreni.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnPokreni.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnPokreni.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnPokreni.Location = new System.Drawing.Point(0x233, 320);
-            this.btnPokreni.Name = "btnPokreni";
-            this.btnPokreni.Size = new System.Drawing.Size(0x52, 30);
-            this.btnPokreni.TabIndex = 0x1;
-            this.btnPokreni.Text = "Izvrši sada";
-            this.btnPokreni.UseVisualStyleBackColor = true;
-            this.btnPokreni.Click += new System.EventHandler(this.btnPokreni_Click);
-            // 
-            // btnVerzija
-            // 
-            this.btnVerzija.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnVerzija.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnVerzija.Location = new System.Drawing.Point(0xFC, 320);
-            this.btnVerzija.Name = "btnVerzija";
-            this.btnVerzija.Size = new System.Drawing.Size(0x60, 30);
-            this.btnVerzija.TabIndex = 0x53;
-            this.btnVerzija.Text = "Nova verzija?";
-            this.btnVerzija.UseVisualStyleBackColor = true;
-            this.btnVerzija.Click += new System.EventHandler(this.btnVerzija_Click);
-            // 
-            // frmService
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.BackColor = System.Drawing.Color.FromArgb(0xEF, 0xEF, 0xE0);
-            this.ClientSize = new System.Drawing.Size(0x2D9, 0x165);
-            this.Controls.Add(this.btnVerzija);
-            this.Controls.Add(this.lblLicenca);
-            this.Controls.Add(this.btnSlobodnaPretraga);
-            this.Controls.Add(this.lblJobStatus);
-            this.Controls.Add(this.btnStopJob);
-            this.Controls.Add(this.btnStartJob);
-            this.Controls.Add(this.lblStatistika);
-            this.Controls.Add(this.btnRefresh);
-            this.Controls.Add(this.grdPacijent);
-            this.Controls.Add(this.btnIzlaz);
-            this.Controls.Add(this.btnPokreni);
-            this.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
-            this.Name = "frmService";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "Pregled nesinhronizovanih osiguranika";
-            this.Load += new System.EventHandler(this.frmService_Load);
-            ((System.ComponentModel.ISupportInitialize)(this.grdPacijent)).EndInit();
-            this.ResumeLayout(false);
-            this.PerformLayout();
+          tmrWaitFinish.Stop();
+          if (Program.ProveriBazaKonekciju())
+          {
+            // A non-empty lastErrorText means the check failed; setting SinhroTime keeps the row
+            // out of the grid query for 60 minutes.
+            if (Program.lastErrorText.Length > 0)
+            {
+               if (lastLBO.Length > 0)
+               {
+                  #region Ok, zna se koji LBO nije ispravno završen, pa snimi grešku za ovaj problem
+                  String cErrorText = Program.lastErrorText;
+                  // \r\n is replaced first; otherwise its \n would be replaced alone and leave a
+                  // stray \r in the stored text.
+                  cErrorText = cErrorText.Replace("\r\n", "EOL");
+                  cErrorText = cErrorText.Replace("\n", "EOL");
+                  SqlCommand cmdErrorUpdate = new SqlCommand("update RcptPacijent set SinhroTime=getdate(),SinhroError=@SinhroError where lbo=@lbo", Program.cn);
+                  cmdErrorUpdate.Parameters.AddWithValue("@SinhroError", cErrorText);
+                  cmdErrorUpdate.Parameters.AddWithValue("@lbo", lastLBO);
+                  System.IO.File.WriteAllText(lastLBO + ".err.sql", cmdErrorUpdate.CommandText);
+                  // With zero rows updated tmrJob is not restarted, so the automatic job halts
+                  // until started again.
+                  if (cmdErrorUpdate.ExecuteNonQuery() > 0)
+                  {
+                     btnSlobodnaPretraga.Enabled = true;
+                     // Not restarted when the user pressed "Zaustavi posao" while the check ran.
+                     if (btnStopJob.Enabled)
+                        tmrJob.Start();
+                     lblJobStatus.Text = "Čekam sledeći posao " + DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss");
+                  }
+                  else
+                  {
+                     MessageBox.Show("Nastupila je greška kod snimanja greške za LBO.");
+                  }
+                  #endregion
+               }
+               else
+               {
+                  // This branch also leaves tmrJob stopped.
+                  MessageBox.Show("Nastupila je greška u izvršavanju posla a ne postoji LBO.\nTitle=" + Program.lastErrorTitle + "\nText=" + Program.lastErrorText);
+               }
+            }
+            else
+            {
+               btnSlobodnaPretraga.Enabled = true;
+               if (btnStopJob.Enabled)
+                  tmrJob.Start();
+               lblJobStatus.Text = "Čekam sledeći posao " + DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss");
+             }
+          }
+          else
+            lblJobStatus.Text = "Nema konekcije, posao završen " + DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss");
 
+          // tmrJob still stopped means the job did not resume here, so the buttons return to the
+          // idle state.
+          if (!tmrJob.Enabled)
+          {
+            btnStartJob.Enabled = true;    // Samo ako nije pokrenut
+            btnStopJob.Enabled = false;
+            btnRefresh.Enabled = true;
+            btnPokreni.Enabled = true;
+          }
+          else
+             this.OsveziGrid();
         }
+        else
+        {
+          lblJobStatus.Text = "Čekam na odgovor '" + lastLBO + "' " + DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss");
+        }
+       }
 
-        #endregion
+      private void btnSlobodnaPretraga_Click(object sender, EventArgs e)
+      {
+         bool bStartAtCloseAgain = false;
 
-        private Klase._button btnPokreni;
-        private Klase._button btnIzlaz;
-        private Klase.dyDataGridView grdPacijent;
-        private Klase._button btnRefresh;
-        private System.Windows.Forms.Label lblStatistika;
-        private Klase._button btnStartJob;
-        private Klase._button btnStopJob;
-        /// <summary>
-        /// No Interval is set here; StartJob sets 900 ms before each start.
-        /// </summary>
-        private System.Windows.Forms.Timer tmrJob;
-        /// <summary>
-        /// Polls every 300 ms whether frmMain has finished.
-        /// </summary>
-        private System.Windows.Forms.Timer tmrWaitFinish;
-        private System.Windows.Forms.Label lblJobStatus;
-        private System.Windows.Forms.DataGridViewTextBoxColumn LBO;
-        private System.Windows.Forms.DataGridViewTextBoxColumn BrZdrKnji;
-        private System.Windows.Forms.DataGridViewTextBoxColumn PreIme;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Modified;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Created;
-        private Klase._button btnSlobodnaPretraga;
-        private System.Windows.Forms.Label lblLicenca;
-        /// <summary>
-        /// Enabled from construction and ticks every 5 s, so update checks run even when the job is
-        /// not started.
-        /// </summary>
-        private System.Windows.Forms.Timer tmrCheckVersion;
-        private Klase._button btnVerzija;
+         Program.isAutoSave = false;
+         Program.isAutoClose = false;
+         #region zaštita ako je tajmer zauzet
+         // Opening another frmMain here would replace Program.formaMain, the form this timer is
+         // waiting on.
+         if (tmrWaitFinish.Enabled)
+         {
+            MessageBox.Show("Čekam na izvršenje. Ovo dugme ne sme biti dostupno.");
+            return;
+         }
+         #endregion
+
+         if (tmrJob.Enabled)
+         {
+            bStartAtCloseAgain = true;
+            StopJob();
+         }
+
+         Program.odgovor = null;
+         Program.odgovor2 = null;
+         Program.argMain = "";
+         Program.formaMain = new frmMain();
+         Program.formaMain.StartInitProvera();
+         Program.formaMain.ShowDialog();        // Ova forma koja poziva mora biti modal da paralelno ne bi pozvala ovo a automatski i pokrenuo posao
+
+         if (bStartAtCloseAgain)
+            this.StartJob();
+      }
+
+      private void lblLicenca_Click(object sender, EventArgs e)
+      {
+         // The job is paused for the license dialog and resumed afterwards.
+         bool bJeJob = tmrJob.Enabled;
+         if (bJeJob)
+            StopJob();
+
+         // No dialog while an automatic check is awaited.
+         if (tmrWaitFinish.Enabled)
+            return;
+
+         Licenca.ShowDialog();
+         OsveziLicencu();
+
+         if (bJeJob)
+            StartJob();
+      }
+
+      private void tmrCheckVersion_Tick(object sender, EventArgs e)
+      {
+         tmrCheckVersion.Stop();
+         // Keeps the button disabled exactly while an update runs.
+         if (btnVerzija.Enabled == UpdateApp.isUpdating)
+            btnVerzija.Enabled = !UpdateApp.isUpdating;
+
+         // Checks at most every 3 hours, polled every 5 s; when an update is started here this
+         // timer is not restarted.
+         if (!UpdateApp.isUpdating &&
+             (UpdateApp.lastCheckUpdated == DateTime.MinValue ||
+              UpdateApp.lastCheckUpdated.AddHours(3) < DateTime.Now))
+            UpdateApp.StartUpdateApp(false);
+         else
+            tmrCheckVersion.Start();
+      }
+
+      private void btnVerzija_Click(object sender, EventArgs e)
+      {
+         btnVerzija.Enabled = false;
+         // Stopped so a tick cannot start a second update in between.
+         tmrCheckVersion.Stop();
+
+         if (!UpdateApp.isUpdating)
+            UpdateApp.StartUpdateApp(true);
+
+         // Restarted so a later tick re-enables the button once isUpdating clears.
+         tmrCheckVersion.Start();
+      }
    }
 }
