@@ -65,7 +65,7 @@ namespace alsaRio
             this.lblStatistika.Location = new System.Drawing.Point(12, 12);
             this.lblStatistika.Name = "lblStatistika";
             this.lblStatistika.Size = new System.Drawing.Size(98, 13);
-            this.lblStatistika.TabIndex = 0x4;
+            this.lblStatistika.TabIndex = 4;
             this.lblStatistika.Text = "Nije još pokrenuto.";
             // 
             // tmrJob
@@ -85,7 +85,7 @@ namespace alsaRio
             this.lblJobStatus.Location = new System.Drawing.Point(12, 301);
             this.lblJobStatus.Name = "lblJobStatus";
             this.lblJobStatus.Size = new System.Drawing.Size(98, 13);
-            this.lblJobStatus.TabIndex = 0x7;
+            this.lblJobStatus.TabIndex = 7;
             this.lblJobStatus.Text = "Nije još pokrenuto.";
             // 
             // lblLicenca
@@ -95,7 +95,7 @@ namespace alsaRio
             this.lblLicenca.Location = new System.Drawing.Point(513, 2);
             this.lblLicenca.Name = "lblLicenca";
             this.lblLicenca.Size = new System.Drawing.Size(204, 13);
-            this.lblLicenca.TabIndex = 0x52;
+            this.lblLicenca.TabIndex = 82;
             this.lblLicenca.Text = "Važi do";
             this.lblLicenca.TextAlign = System.Drawing.ContentAlignment.TopRight;
             this.lblLicenca.Click += new System.EventHandler(this.lblLicenca_Click);
@@ -111,10 +111,10 @@ namespace alsaRio
             this.btnSlobodnaPretraga.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnSlobodnaPretraga.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnSlobodnaPretraga.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnSlobodnaPretraga.Location = new System.Drawing.Point(0x162, 320);
+            this.btnSlobodnaPretraga.Location = new System.Drawing.Point(354, 320);
             this.btnSlobodnaPretraga.Name = "btnSlobodnaPretraga";
-            this.btnSlobodnaPretraga.Size = new System.Drawing.Size(0x84, 30);
-            this.btnSlobodnaPretraga.TabIndex = 0x8;
+            this.btnSlobodnaPretraga.Size = new System.Drawing.Size(132, 30);
+            this.btnSlobodnaPretraga.TabIndex = 8;
             this.btnSlobodnaPretraga.Text = "Slobodna pretraga";
             this.btnSlobodnaPretraga.UseVisualStyleBackColor = true;
             this.btnSlobodnaPretraga.Click += new System.EventHandler(this.btnSlobodnaPretraga_Click);
@@ -125,10 +125,10 @@ namespace alsaRio
             this.btnStopJob.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnStopJob.Enabled = false;
             this.btnStopJob.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnStopJob.Location = new System.Drawing.Point(0x6F, 320);
+            this.btnStopJob.Location = new System.Drawing.Point(111, 320);
             this.btnStopJob.Name = "btnStopJob";
             this.btnStopJob.Size = new System.Drawing.Size(97, 30);
-            this.btnStopJob.TabIndex = 0x6;
+            this.btnStopJob.TabIndex = 6;
             this.btnStopJob.Text = "Zaustavi posao";
             this.btnStopJob.UseVisualStyleBackColor = true;
             this.btnStopJob.Click += new System.EventHandler(this.btnStopJob_Click);
@@ -141,7 +141,7 @@ namespace alsaRio
             this.btnStartJob.Location = new System.Drawing.Point(12, 320);
             this.btnStartJob.Name = "btnStartJob";
             this.btnStartJob.Size = new System.Drawing.Size(93, 30);
-            this.btnStartJob.TabIndex = 0x5;
+            this.btnStartJob.TabIndex = 5;
             this.btnStartJob.Text = "Pokreni posao";
             this.btnStartJob.UseVisualStyleBackColor = true;
             this.btnStartJob.Click += new System.EventHandler(this.btnStartJob_Click);
@@ -151,10 +151,10 @@ namespace alsaRio
             this.btnRefresh.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnRefresh.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnRefresh.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnRefresh.Location = new System.Drawing.Point(0x1EC, 320);
+            this.btnRefresh.Location = new System.Drawing.Point(492, 320);
             this.btnRefresh.Name = "btnRefresh";
-            this.btnRefresh.Size = new System.Drawing.Size(0x41, 30);
-            this.btnRefresh.TabIndex = 0x3;
+            this.btnRefresh.Size = new System.Drawing.Size(65, 30);
+            this.btnRefresh.TabIndex = 3;
             this.btnRefresh.Text = "Osveži";
             this.btnRefresh.UseVisualStyleBackColor = true;
             this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
@@ -164,22 +164,22 @@ namespace alsaRio
             this.grdPacijent.AllowUserToAddRows = false;
             this.grdPacijent.AllowUserToDeleteRows = false;
             this.grdPacijent.AllowUserToOrderColumns = true;
-            dataGridViewCellStyle1.BackColor = System.Drawing.Color.FromArgb(0xE9, 0xF2, 0xF5);
-            dataGridViewCellStyle1.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0x40);
-            dataGridViewCellStyle1.SelectionBackColor = System.Drawing.Color.FromArgb(0x7A, 150, 0xDF);
-            dataGridViewCellStyle1.SelectionForeColor = System.Drawing.Color.FromArgb(0, 0, 0x20);
+            dataGridViewCellStyle1.BackColor = System.Drawing.Color.FromArgb(233, 242, 245);
+            dataGridViewCellStyle1.ForeColor = System.Drawing.Color.FromArgb(0, 0, 64);
+            dataGridViewCellStyle1.SelectionBackColor = System.Drawing.Color.FromArgb(122, 150, 223);
+            dataGridViewCellStyle1.SelectionForeColor = System.Drawing.Color.FromArgb(0, 0, 32);
             this.grdPacijent.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
             this.grdPacijent.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.grdPacijent.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
-            this.grdPacijent.BackgroundColor = System.Drawing.Color.FromArgb(0xEF, 0xEF, 0xE0);
+            this.grdPacijent.BackgroundColor = System.Drawing.Color.FromArgb(239, 239, 224);
             dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
-            dataGridViewCellStyle2.BackColor = System.Drawing.Color.FromArgb(0xAD, 0xCD, 0xDA);
+            dataGridViewCellStyle2.BackColor = System.Drawing.Color.FromArgb(173, 205, 218);
             dataGridViewCellStyle2.Font = new System.Drawing.Font("Tahoma", 9F);
-            dataGridViewCellStyle2.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0xC0);
-            dataGridViewCellStyle2.SelectionBackColor = System.Drawing.Color.FromArgb(0xAD, 0xCD, 0xDA);
-            dataGridViewCellStyle2.SelectionForeColor = System.Drawing.Color.FromArgb(0, 0, 0x20);
+            dataGridViewCellStyle2.ForeColor = System.Drawing.Color.FromArgb(0, 0, 192);
+            dataGridViewCellStyle2.SelectionBackColor = System.Drawing.Color.FromArgb(173, 205, 218);
+            dataGridViewCellStyle2.SelectionForeColor = System.Drawing.Color.FromArgb(0, 0, 32);
             dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.grdPacijent.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle2;
             this.grdPacijent.ColumnHeadersHeight = 30;
@@ -190,20 +190,20 @@ namespace alsaRio
             this.Modified,
             this.Created});
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            dataGridViewCellStyle3.BackColor = System.Drawing.Color.FromArgb(0xEF, 0xEF, 0xE0);
+            dataGridViewCellStyle3.BackColor = System.Drawing.Color.FromArgb(239, 239, 224);
             dataGridViewCellStyle3.Font = new System.Drawing.Font("Tahoma", 9F);
-            dataGridViewCellStyle3.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0x20);
-            dataGridViewCellStyle3.SelectionBackColor = System.Drawing.Color.FromArgb(0x7A, 150, 0xDF);
-            dataGridViewCellStyle3.SelectionForeColor = System.Drawing.Color.FromArgb(0, 0, 0x20);
+            dataGridViewCellStyle3.ForeColor = System.Drawing.Color.FromArgb(0, 0, 32);
+            dataGridViewCellStyle3.SelectionBackColor = System.Drawing.Color.FromArgb(122, 150, 223);
+            dataGridViewCellStyle3.SelectionForeColor = System.Drawing.Color.FromArgb(0, 0, 32);
             dataGridViewCellStyle3.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
             this.grdPacijent.DefaultCellStyle = dataGridViewCellStyle3;
-            this.grdPacijent.GridColor = System.Drawing.Color.FromArgb(0xAD, 0xCD, 0xDA);
+            this.grdPacijent.GridColor = System.Drawing.Color.FromArgb(173, 205, 218);
             this.grdPacijent.Location = new System.Drawing.Point(13, 28);
             this.grdPacijent.Name = "grdPacijent";
             this.grdPacijent.RowHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
             this.grdPacijent.RowHeadersWidth = 30;
             this.grdPacijent.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.grdPacijent.Size = new System.Drawing.Size(0x2C0, 0x10C);
+            this.grdPacijent.Size = new System.Drawing.Size(704, 268);
             this.grdPacijent.TabIndex = 0;
             // 
             // LBO
@@ -244,10 +244,10 @@ namespace alsaRio
             this.btnIzlaz.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnIzlaz.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnIzlaz.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnIzlaz.Location = new System.Drawing.Point(0x28B, 320);
+            this.btnIzlaz.Location = new System.Drawing.Point(651, 320);
             this.btnIzlaz.Name = "btnIzlaz";
-            this.btnIzlaz.Size = new System.Drawing.Size(0x42, 30);
-            this.btnIzlaz.TabIndex = 0x2;
+            this.btnIzlaz.Size = new System.Drawing.Size(66, 30);
+            this.btnIzlaz.TabIndex = 2;
             this.btnIzlaz.Text = "Izlaz";
             this.btnIzlaz.UseVisualStyleBackColor = true;
             this.btnIzlaz.Click += new System.EventHandler(this.btnIzlaz_Click);
@@ -257,10 +257,10 @@ namespace alsaRio
             this.btnPokreni.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnPokreni.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnPokreni.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnPokreni.Location = new System.Drawing.Point(0x233, 320);
+            this.btnPokreni.Location = new System.Drawing.Point(563, 320);
             this.btnPokreni.Name = "btnPokreni";
-            this.btnPokreni.Size = new System.Drawing.Size(0x52, 30);
-            this.btnPokreni.TabIndex = 0x1;
+            this.btnPokreni.Size = new System.Drawing.Size(82, 30);
+            this.btnPokreni.TabIndex = 1;
             this.btnPokreni.Text = "Izvrši sada";
             this.btnPokreni.UseVisualStyleBackColor = true;
             this.btnPokreni.Click += new System.EventHandler(this.btnPokreni_Click);
@@ -269,10 +269,10 @@ namespace alsaRio
             // 
             this.btnVerzija.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnVerzija.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnVerzija.Location = new System.Drawing.Point(0xFC, 320);
+            this.btnVerzija.Location = new System.Drawing.Point(252, 320);
             this.btnVerzija.Name = "btnVerzija";
-            this.btnVerzija.Size = new System.Drawing.Size(0x60, 30);
-            this.btnVerzija.TabIndex = 0x53;
+            this.btnVerzija.Size = new System.Drawing.Size(96, 30);
+            this.btnVerzija.TabIndex = 83;
             this.btnVerzija.Text = "Nova verzija?";
             this.btnVerzija.UseVisualStyleBackColor = true;
             this.btnVerzija.Click += new System.EventHandler(this.btnVerzija_Click);
@@ -281,8 +281,8 @@ namespace alsaRio
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.BackColor = System.Drawing.Color.FromArgb(0xEF, 0xEF, 0xE0);
-            this.ClientSize = new System.Drawing.Size(0x2D9, 0x165);
+            this.BackColor = System.Drawing.Color.FromArgb(239, 239, 224);
+            this.ClientSize = new System.Drawing.Size(729, 357);
             this.Controls.Add(this.btnVerzija);
             this.Controls.Add(this.lblLicenca);
             this.Controls.Add(this.btnSlobodnaPretraga);
