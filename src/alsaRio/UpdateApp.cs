@@ -34,7 +34,7 @@ namespace alsaRio
                 bwUpdate = new BackgroundWorker();
                 bwUpdate.WorkerReportsProgress = true;
 
-                bwUpdate.DoWork += (s, ex) =>
+                bwUpdate.DoWork += (s, e) =>
                 {
                     try
                     {
@@ -81,14 +81,14 @@ namespace alsaRio
                             }
                         }
                     }
-                    catch (Exception ex1)
+                    catch (Exception ex)
                     {
                         hasUpdated = false;
-                        MessageBox.Show("Greška prilikom preuzimanja nove verzije.\nTekst greške: " + ex1.Message);
+                        MessageBox.Show("Greška prilikom preuzimanja nove verzije.\nTekst greške: " + ex.Message);
                     }
                 };
 
-                bwUpdate.RunWorkerCompleted += (s, ex) =>
+                bwUpdate.RunWorkerCompleted += (s, e) =>
                 {
                     if (hasUpdated)
                     {
@@ -112,7 +112,7 @@ namespace alsaRio
                                 args = args + "\"" + Program.originalArgs[param] + "\" ";
 
                             Process.Start(newExeFileName, args);
-                            System.Windows.Forms.Application.Exit();
+                            Application.Exit();
                         }
                     }
 
