@@ -107,11 +107,10 @@ namespace alsaRio
                 // Weight toward "to" is (index + 100) / 200, so -100 keeps "from", 100 gives "to",
                 // and 0 is the midpoint. Example: from (0,96,255) to Red at index 0 gives
                 // (127,48,127), since the float result is truncated.
-                int R = (int)(from.R - ((float)from.R - (float)to.R) * ((index + 100.0f) / 200.0f));
-                int G = (int)(from.G - ((float)from.G - (float)to.G) * ((index + 100.0f) / 200.0f));
-                int B = (int)(from.B - ((float)from.B - (float)to.B) * ((index + 100.0f) / 200.0f));
-                Color prom = Color.FromArgb(R, G, B);
-                return prom;
+                int R = (int)(from.R - (from.R - to.R) * ((index + 100.0f) / 200.0f));
+                int G = (int)(from.G - (from.G - to.G) * ((index + 100.0f) / 200.0f));
+                int B = (int)(from.B - (from.B - to.B) * ((index + 100.0f) / 200.0f));
+                return Color.FromArgb(R, G, B);
             }
         }
 
@@ -121,17 +120,17 @@ namespace alsaRio
         /// </summary>
         private void SetColorByStatus()
         {
-            Color One = Color.FromArgb(0, 96, 255);
-            Color Two = Color.FromArgb(0, 0, 0);
-            Color Three;
+            Color focusedColor = Color.FromArgb(0, 96, 255);
+            Color normalColor = Color.FromArgb(0, 0, 0);
+            Color statusColor;
        
             switch(ValueStatus)
             {
-                case ValueStatusEnum.Normal:  Three = Color.Transparent; break;
-                case ValueStatusEnum.Error:   Three = Color.Red; break;
-                case ValueStatusEnum.Warning: Three = Color.Green; break;
-                case ValueStatusEnum.Info:    Three = Color.Blue; break;
-                default:       Three = Color.Transparent; break;
+                case ValueStatusEnum.Normal:  statusColor = Color.Transparent; break;
+                case ValueStatusEnum.Error:   statusColor = Color.Red; break;
+                case ValueStatusEnum.Warning: statusColor = Color.Green; break;
+                case ValueStatusEnum.Info:    statusColor = Color.Blue; break;
+                default:       statusColor = Color.Transparent; break;
             }
 
             // Aktivan - promene boje
@@ -139,23 +138,23 @@ namespace alsaRio
             {
                 // Focused and enabled: the blue label colour and grey border are each mixed
                 // half-and-half with the status colour, and the box gets a white background.
-                lblText.ForeColor = ColorAverage(One, Three, 0);
-                txtText.BorderColor = ColorAverage(Color.FromArgb(128, 128, 128), Three, 0);
+                lblText.ForeColor = ColorAverage(focusedColor, statusColor, 0);
+                txtText.BorderColor = ColorAverage(Color.FromArgb(128, 128, 128), statusColor, 0);
                 txtText.BackColor = Color.FromArgb(255, 255, 255);
             }
             else if (Enabled == true && myFocused == false)
             {
-                lblText.ForeColor = ColorAverage(Two, Three, 0);
-                txtText.BorderColor = ColorAverage(Color.FromArgb(128, 128, 128), Three, 0);
+                lblText.ForeColor = ColorAverage(normalColor, statusColor, 0);
+                txtText.BorderColor = ColorAverage(Color.FromArgb(128, 128, 128), statusColor, 0);
                 txtText.BackColor = Color.FromArgb(192, 191, 175);
             }
             else if (Enabled == false && myFocused == false)
             {
                 // Disabled: index -70 gives a weight of 0.15, so only a faint hint of the status
                 // colour shows.
-                lblText.ForeColor = ColorAverage(Color.FromArgb(0, 0, 0), Three, -70);
-                txtText.BorderColor = ColorAverage(Color.FromArgb(128, 128, 128), Three, -70);
-                txtText.BackColor = ColorAverage(Color.FromArgb(218, 208, 200), Three, -70);
+                lblText.ForeColor = ColorAverage(normalColor, statusColor, -70);
+                txtText.BorderColor = ColorAverage(Color.FromArgb(128, 128, 128), statusColor, -70);
+                txtText.BackColor = ColorAverage(Color.FromArgb(218, 208, 200), statusColor, -70);
             }
         }
         
