@@ -42,7 +42,7 @@ public partial class Request
       }
    }
 
-   public string ToString()
+   public override string ToString()
    {
      if (!string.IsNullOrEmpty(lbo))
        return "LBO=" + lbo;
