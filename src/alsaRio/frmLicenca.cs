@@ -34,15 +34,15 @@ namespace alsaRio
             string ver = FileVersionInfo.GetVersionInfo(Application.ExecutablePath).FileVersion;
             // This throws if FileVersion is null or is not purely numeric. With only three parts,
             // Revision is -1, so the time lands two seconds before midnight of the previous day.
-            Version ver2 = new Version(ver);
+            Version version = new Version(ver);
             DateTime finalRelease;
             DateTime firstOfMillenium = new DateTime(2000, 1, 1);
 
             // The build number counts days from 2000-01-01 and the revision counts seconds since
             // midnight halved. For example, build 3 with revision 1800 gives three days past the
             // base at 01:00:00.
-            firstOfMillenium = firstOfMillenium.AddDays(ver2.Build);
-            finalRelease = firstOfMillenium.AddSeconds(ver2.Revision * 2);
+            firstOfMillenium = firstOfMillenium.AddDays(version.Build);
+            finalRelease = firstOfMillenium.AddSeconds(version.Revision * 2);
             this.lblVerzija.Text = "Verzija " + ver + " od " + finalRelease.ToString("dd.MM.yyyy HH:mm:ss");
 
             // If the licence is neither expired nor permanent, the designer text stays.

@@ -133,7 +133,7 @@ namespace alsaRio
 
             SqlCommand cmd4 = new SqlCommand("select count(*) from RcptPacijent where DateAdd(dd,1,SinhroTime)>getdate()",
                                              Program.cn);
-            String cZaRuke = cmd4.ExecuteScalar().ToString();
+            String cZa24h = cmd4.ExecuteScalar().ToString();
             // Counts by calendar day, while cmd4 counts a rolling 24 hours.
             SqlCommand cmd5 = new SqlCommand("select count(*) from RcptPacijent where day(SinhroTime)=day(getdate()) and month(SinhroTime)=month(getdate()) and year(SinhroTime)=year(Getdate())",
                                              Program.cn);
@@ -141,7 +141,7 @@ namespace alsaRio
 
             lblStatistika.Text = "Za prenos još " + cZaPromeniti + " od " + cSveZaPromeniti + ".";
             lblStatistika.Text += " Zadnja sinhronizacija " + cLastSinhroTime + ".";
-            lblStatistika.Text += " 24h: " + cZaRuke + ", danas: " + cZaDan;
+            lblStatistika.Text += " 24h: " + cZa24h + ", danas: " + cZaDan;
 
             // Seeded only once, so after a restart no job begins within 3 minutes of the last
             // recorded synchronization.
